@@ -226,7 +226,7 @@ public class SDKManager : MonoBehaviour
     {
         if (Application.platform == RuntimePlatform.Android)
         {
-            AndroidManager.GetGiftCtrlFlagUse(giftId);
+            return AndroidManager.GetGiftCtrlFlagUse(giftId);
         }
         else if (Application.platform == RuntimePlatform.IPhonePlayer)
         {
