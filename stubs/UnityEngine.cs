@@ -279,7 +279,7 @@ namespace UnityEngine
     {
         /// <summary>Game time that one frame of Run takes, in seconds.</summary>
         public const double Step = 0.01;
-        public static double time;
+        static double time;
         /// <summary>The objects in the scene, in the order they were made.</summary>
         public static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<(MonoBehaviour owner, IEnumerator routine, double at)> routines = new List<(MonoBehaviour, IEnumerator, double)>();
