@@ -39,12 +39,13 @@ public class SkinManager : MonoBehaviour
         // and spaces; "Gado gado", for example, differs from "Gado Gado".
         string World = GameState.currentSubWorldName;
 
-        // Worlds in this group change nothing here. The sprites keep what the scene set, and
-        // Listen.cell, iswhite and iswhitePan keep whatever they already held, which may come from
-        // an earlier Start in the same run.
+        // Worlds in this group keep the sprites the scene set, and Listen.cell, iswhite and
+        // iswhitePan go back to the values they start the run with, whatever an earlier Start set.
         if (World == "Malicoco" || World == "Secret Spiral" || World == "Traviata")
         {
-
+            Listen.cell = "PF_11";
+            Listen.iswhite = false;
+            Listen.iswhitePan = false;
         }
 
         else if (World == "Fruity Robo" || World == "Fondue")

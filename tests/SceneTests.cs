@@ -119,16 +119,17 @@ public class SceneTests : EngineTest
     }
 
     [Fact]
-    public void FirstGroupOfWorldsChangesNothing()
+    public void FirstGroupOfWorldsKeepsTheScenesSpritesAndTheStartValues()
     {
+        GameState.currentSubWorldName = "Fondue";
+        Skin();
+        Engine.Frame(Engine.Step);
         GameState.currentSubWorldName = "Secret Spiral";
-        Listen.cell = "PF_5";
-        Listen.iswhite = Listen.iswhitePan = true;
         SkinManager skin = Skin();
         Engine.Frame(Engine.Step);
 
-        Assert.Equal("PF_5", Listen.cell);
-        Assert.True(Listen.iswhite && Listen.iswhitePan);
+        Assert.Equal("PF_11", Listen.cell);
+        Assert.False(Listen.iswhite || Listen.iswhitePan);
         Assert.Null(skin.back.GetComponent<Image>().sprite);
     }
 
