@@ -46,9 +46,9 @@ public class Pool : MonoBehaviour
         if (ge == null)
         {
             ge = Instantiate(prefab, position, qu, parent);
-            // Only objects made while the list holds ten or fewer are kept; later ones are
+            // Only objects made while the list holds fewer than maxCount are kept; later ones are
             // destroyed by Delete.
-            if (list.Count <= 10)
+            if (list.Count < maxCount)
             {
                 list.Add(ge);
             }
