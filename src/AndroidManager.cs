@@ -68,8 +68,7 @@ public class AndroidManager : MonoBehaviour
         if (m_curActivity != null)
         {
             // Returns 0 when there is no activity, the same value the host may return.
-            int a=m_curActivity.Call<int>("getGiftCtrlFlagUse", giftId);
-            return a;
+            return m_curActivity.Call<int>("getGiftCtrlFlagUse", giftId);
         }
         return 0;
     }
@@ -159,8 +158,7 @@ public class AndroidManager : MonoBehaviour
     {
         if (m_curActivity != null)
         {
-            bool ret = m_curActivity.Call<bool>("isMoreGameBtn");
-            return ret;
+            return m_curActivity.Call<bool>("isMoreGameBtn");
         }
         return false;
     }
